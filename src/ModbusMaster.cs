@@ -385,8 +385,8 @@ namespace ModBusClient
 			buf[1] = 0x05;
 			buf[2] = (byte)(addr >> 8); // high
 			buf[3] = (byte)(addr & 0xff); // low
-			// The coil value goes in the high byte, so true is sent as 0x0100.
-			buf[4] = (byte)(bValue ? 0x01 : 0x00);
+			// The coil value goes in the high byte, so true is sent as 0xFF00, as the standard has it.
+			buf[4] = (byte)(bValue ? 0xFF : 0x00);
 			buf[5] = 0x00;
 			ushort lrc = CRC16(buf, 6);
 			buf[6] = (byte)(lrc >> 8);
