@@ -120,9 +120,8 @@ namespace ModBusClient
 
         /// <summary>
         /// Same row conventions as the H243 status table: headings have both command codes 0, reads
-        /// use function 1 and writes use function 5. The coil 8 row has ZeroIsGood false and its
-        /// true and false texts swapped relative to the automatic-trip rows at coils 2 and 5, so a
-        /// value of 1 shows as the normal state here.
+        /// use function 1 and writes use function 5. Coil 8 is an automatic-trip flag, as coils 2
+        /// and 5 are, so a value of 1 shows the trip.
         /// </summary>
         readonly SettingValue[] m_v = 
         {
@@ -151,7 +150,7 @@ namespace ModBusClient
             new SettingValue { ReadCmdCode = 0, WriteCmdCode = 5, RegNr =22, Scale = 1, UseScale = false, ZeroIsGood = false, UseColoring=false, Description = "Состояние КА неприоритетной нагрузки (Q3)", TrueVal = "Вкл", FalseVal = "Выкл" },
             new SettingValue { ReadCmdCode = 1, WriteCmdCode = 0, RegNr =6, Scale = 1, UseScale = false, ZeroIsGood = false, UseColoring=true, Description = "Положение коммутационного аппарата неприоритетной нагрузки", TrueVal = "Включен", FalseVal = "Выключен" },
             new SettingValue { ReadCmdCode = 1, WriteCmdCode = 0, RegNr =7, Scale = 1, UseScale = false, ZeroIsGood = false, UseColoring=true, Description = "Положение коммутационного аппарата неприоритетной нагрузки", TrueVal = "Вкачен", FalseVal = "Выкачен" },
-            new SettingValue { ReadCmdCode = 1, WriteCmdCode = 0, RegNr =8, Scale = 1, UseScale = false, ZeroIsGood = false, UseColoring=true, Description = "Положение коммутационного аппарата неприоритетной нагрузки", TrueVal = "«Норма»", FalseVal = "Отключен автоматически" },
+            new SettingValue { ReadCmdCode = 1, WriteCmdCode = 0, RegNr =8, Scale = 1, UseScale = false, ZeroIsGood = true, UseColoring=true, Description = "Положение коммутационного аппарата неприоритетной нагрузки", TrueVal = "Отключен автоматически", FalseVal = "«Норма»" },
           
 
             new SettingValue { ReadCmdCode = 0, WriteCmdCode = 0, RegNr = 0, Scale = 0, UseScale = false, ZeroIsGood = false, UseColoring=false, Description = "Дополнительные параметры", TrueVal = "", FalseVal = "" },

@@ -22,10 +22,12 @@ namespace ModBusClient
 		private byte m_currentDevID;
 		private byte m_currentCmd;
 
-		private byte m_expected;
+		private int m_expected;
 		private byte[] m_recvbuf;
 		private int m_recvptr;
 		private int m_recvByteIdx;
+		private readonly byte[] m_frame = new byte[256]; // the reply as read, for the CRC check
+		private int m_frameLen;
 		private ushort m_LRCrecv;
 		private bool m_exception;
 		private byte m_exceptionCode;
@@ -91,9 +93,9 @@ namespace ModBusClient
 		/// </summary>
 		private void M_port_DataReceived(object sender, SerialDataReceivedEventArgs e)
 		{
+			// 0x1A is an ordinary byte of a reply: the Chars event for it reads it with the rest.
 			if (e.EventType == SerialData.Eof)
 			{
-				m_evt.Set();
 				return;
 			}
 			while (m_port.IsOpen && m_port.BytesToRead > 0)
@@ -113,12 +115,13 @@ namespace ModBusClient
 						break;
 
 					case 0:
-						m_currentDevID = (byte)m_port.ReadByte();
+						m_frameLen = 0;
+						m_currentDevID = ReadFrameByte();
 						m_exception = false;
 						break;
 
 					case 1:
-						m_currentCmd = (byte)m_port.ReadByte();
+						m_currentCmd = ReadFrameByte();
 						// The high bit of the function code marks an exception reply, and the
 						// remaining seven bits are kept for matching against the request.
 						m_exception = (m_currentCmd & 0x80) != 0;
@@ -130,15 +133,18 @@ namespace ModBusClient
 						{
 							switch (m_currentCmd)
 							{
+								case 0x05:
+								case 0x06:
+									// The echo of a write has no byte count: the address, the value
+									// and two CRC bytes follow.
+									m_expected = 0x06;
+									break;
 								case 0x01:
 								case 0x03:
 								case 0x04:
-								case 0x05:
-								case 0x06:
 									// The byte count is read here and two CRC bytes are added, so
-									// 2 data bytes give m_expected 4. For 05 and 06 the byte read
-									// is really the address high byte.
-									m_expected = (byte)(m_port.ReadByte() + 0x02);
+									// 2 data bytes give m_expected 4.
+									m_expected = ReadFrameByte() + 0x02;
 									break;
 								default:
 									// Other codes are given three bytes: one data byte plus two
@@ -156,24 +162,35 @@ namespace ModBusClient
 						break;
 
 					default:
-						m_recvbuf[m_recvptr++] = (byte)m_port.ReadByte();
+						m_recvbuf[m_recvptr++] = ReadFrameByte();
 
 						if (m_recvptr >= m_expected)
 						{ // the last 2 bytes are received
-							// CRC bytes are stored low byte first; the value is kept and never
-							// compared with a computed CRC.
+							// CRC bytes are stored low byte first.
 							m_LRCrecv = (ushort)((m_recvbuf[m_recvptr - 1] << 8) | (m_recvbuf[m_recvptr - 2] & 0xff));
 							if (m_exception) { m_exceptionCode = m_recvbuf[0]; }
 							// After the increment below this leaves -1, so stray bytes fall into
 							// case -1 and do not overwrite the finished frame.
 							m_recvByteIdx = -2;
-							m_evt.Set();
+							// The CRC of a whole frame, its own CRC included, is 0; a damaged reply is
+							// dropped, and the request times out.
+							if (CRC16(m_frame, (uint)m_frameLen) == 0)
+							{
+								m_evt.Set();
+							}
 						}
 						break;
 
 				}
 				m_recvByteIdx++;
 			}
+		}
+
+		// Reads the next byte of the reply and keeps it in m_frame
+		private byte ReadFrameByte()
+		{
+			m_frame[m_frameLen] = (byte)m_port.ReadByte();
+			return m_frame[m_frameLen++];
 		}
 
 		/// <summary>
@@ -191,7 +208,8 @@ namespace ModBusClient
 			m_port = new SerialPort(String.Format("COM{0}", m_ports[nPortIndex]), 9600, Parity.None, 8, StopBits.One);
 			m_port.DataReceived += M_port_DataReceived;
 			m_port.Handshake = Handshake.None;
-			m_port.Open();
+			try { m_port.Open(); }
+			catch { m_port = null; throw; }
 
 			return true;
 		}
@@ -332,7 +350,8 @@ namespace ModBusClient
 			byte[] buf = new byte[8];
 
 			// m_recvByteIdx is reset before writing so the handler treats the first reply byte as
-			// the slave id; any byte left from an earlier reply would go out of step.
+			// the slave id; any byte left from an earlier reply would go out of step. The event is
+			// reset too, so that a reply that came after an earlier timeout does not end this wait.
 			m_recvptr = 0;
 			buf[0] = SlaveNr;
 			buf[1] = 0x01;
@@ -346,6 +365,7 @@ namespace ModBusClient
 			buf[7] = (byte)(lrc & 0xff);
 
 			m_recvByteIdx = 0;
+			m_evt.Reset();
 
 			m_port.Write(buf, 0, 8);
 
@@ -393,6 +413,7 @@ namespace ModBusClient
 			buf[7] = (byte)(lrc & 0xff);
 
 			m_recvByteIdx = 0;
+			m_evt.Reset();
 
 			m_port.Write(buf, 0, 8);
 
@@ -439,6 +460,7 @@ namespace ModBusClient
 			buf[7] = (byte)(lrc & 0xff);
 
 			m_recvByteIdx = 0;
+			m_evt.Reset();
 
 			m_port.Write(buf, 0, 8);
 
@@ -491,6 +513,7 @@ namespace ModBusClient
 			buf[7] = (byte)(lrc & 0xff);
 
 			m_recvByteIdx = 0;
+			m_evt.Reset();
 
 			m_port.Write(buf, 0, 8);
 

@@ -70,6 +70,7 @@ namespace ModBusClient.Tests
             Device.Holding[4] = 25;
             Device.Holding[10] = 7;
             Device.Coils[12] = true;
+            Device.Coils[8] = true;
             using (MainForm form = Connected())
             {
                 Assert.Equal("Отключить", Find<Button>(form, "btnConnect").Text);
@@ -80,6 +81,8 @@ namespace ModBusClient.Tests
                 Find<ComboBox>(form, "cbModel").SelectedIndex = 1;
                 Assert.Equal(11, Find<FlowLayoutPanel>(form, "pnlTiles").Controls.Cast<Label>().Count(t => ((SettingValue)t.Tag).ReadCmdCode == 3));
                 Assert.Matches(@"\n0[,.]7$", Tile(form, 3, 10).Text);
+                Assert.EndsWith("\nОтключен автоматически", Tile(form, 1, 8).Text);
+                Assert.Equal(Color.Red.ToArgb(), Tile(form, 1, 8).ForeColor.ToArgb());
 
                 Click(Find<Button>(form, "btnConnect"));
                 Assert.Equal("Подключить", Find<Button>(form, "btnConnect").Text);
