@@ -28,7 +28,7 @@ namespace ModBusClient
 		private int m_recvByteIdx;
 		private readonly byte[] m_frame = new byte[256]; // the reply as read, for the CRC check
 		private int m_frameLen;
-		private ushort m_LRCrecv;
+		private ushort m_CRCrecv;
 		private bool m_exception;
 		private byte m_exceptionCode;
 		private readonly int m_WaitTimeout = 1000;
@@ -167,7 +167,7 @@ namespace ModBusClient
 						if (m_recvptr >= m_expected)
 						{ // the last 2 bytes are received
 							// CRC bytes are stored low byte first.
-							m_LRCrecv = (ushort)((m_recvbuf[m_recvptr - 1] << 8) | (m_recvbuf[m_recvptr - 2] & 0xff));
+							m_CRCrecv = (ushort)((m_recvbuf[m_recvptr - 1] << 8) | (m_recvbuf[m_recvptr - 2] & 0xff));
 							if (m_exception) { m_exceptionCode = m_recvbuf[0]; }
 							// After the increment below this leaves -1, so stray bytes fall into
 							// case -1 and do not overwrite the finished frame.
@@ -360,9 +360,9 @@ namespace ModBusClient
 			buf[4] = 0x00;
 			buf[5] = 0x01;
 			// Bytes 4 and 5 ask for a quantity of one coil.
-			ushort lrc = CRC16(buf, 6);
-			buf[6] = (byte)(lrc >> 8);
-			buf[7] = (byte)(lrc & 0xff);
+			ushort crc = CRC16(buf, 6);
+			buf[6] = (byte)(crc >> 8);
+			buf[7] = (byte)(crc & 0xff);
 
 			m_recvByteIdx = 0;
 			m_evt.Reset();
@@ -408,9 +408,9 @@ namespace ModBusClient
 			// The coil value goes in the high byte, so true is sent as 0xFF00, as the standard has it.
 			buf[4] = (byte)(bValue ? 0xFF : 0x00);
 			buf[5] = 0x00;
-			ushort lrc = CRC16(buf, 6);
-			buf[6] = (byte)(lrc >> 8);
-			buf[7] = (byte)(lrc & 0xff);
+			ushort crc = CRC16(buf, 6);
+			buf[6] = (byte)(crc >> 8);
+			buf[7] = (byte)(crc & 0xff);
 
 			m_recvByteIdx = 0;
 			m_evt.Reset();
@@ -455,9 +455,9 @@ namespace ModBusClient
 			buf[3] = (byte)(RegNum & 0xff); // low
 			buf[4] = (byte)(nWords >> 8);
 			buf[5] = (byte)(nWords & 0xFF);
-			ushort lrc = CRC16(buf, 6);
-			buf[6] = (byte)(lrc >> 8);
-			buf[7] = (byte)(lrc & 0xff);
+			ushort crc = CRC16(buf, 6);
+			buf[6] = (byte)(crc >> 8);
+			buf[7] = (byte)(crc & 0xff);
 
 			m_recvByteIdx = 0;
 			m_evt.Reset();
@@ -508,9 +508,9 @@ namespace ModBusClient
 			buf[3] = (byte)(RegNum & 0xff);
 			buf[4] = (byte)(Word >> 8);
 			buf[5] = (byte)(Word & 0xff);
-			ushort lrc = CRC16(buf, 6);
-			buf[6] = (byte)(lrc >> 8);
-			buf[7] = (byte)(lrc & 0xff);
+			ushort crc = CRC16(buf, 6);
+			buf[6] = (byte)(crc >> 8);
+			buf[7] = (byte)(crc & 0xff);
 
 			m_recvByteIdx = 0;
 			m_evt.Reset();
