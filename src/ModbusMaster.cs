@@ -57,7 +57,6 @@ namespace ModBusClient
 			m_currentCmd = 0;
 			m_currentDevID = 0;
 			m_expected = 0;
-			m_recvptr = 0;
 			m_recvByteIdx = 0;
 		}
 
@@ -320,7 +319,7 @@ namespace ModBusClient
 				if (DateTime.Now > tmToUse)
 				{
 					// Code 12 is the timeout text in the EModBusException table.
-					throw new EModBusException((byte)12);
+					throw new EModBusException(12);
 				}
 			}
 		}
@@ -382,7 +381,7 @@ namespace ModBusClient
 			}
 			// A reply from a different slave or to a different function is reported like a
 			// timeout.
-			throw new EModBusException((byte)12);
+			throw new EModBusException(12);
 		}
 
 		/// <summary>
@@ -427,7 +426,7 @@ namespace ModBusClient
 				}
 				return true;
 			}
-			throw new EModBusException((byte)12);
+			throw new EModBusException(12);
 		}
 
 		/// <summary>
@@ -442,7 +441,7 @@ namespace ModBusClient
 		{
 			if (m_port == null)
 			{
-				throw new EModBusException((byte)13);
+				throw new EModBusException(13);
 			}
 
 			byte[] buf = new byte[8];
@@ -482,7 +481,7 @@ namespace ModBusClient
 				}
 				return buf;
 			}
-			throw new EModBusException((byte)12);
+			throw new EModBusException(12);
 		}
 
 		/// <summary>
@@ -496,7 +495,7 @@ namespace ModBusClient
 		{
 			if (m_port == null)
 			{
-				throw new EModBusException((byte)13);
+				throw new EModBusException(13);
 			}
 
 			byte[] buf = new byte[8];
@@ -527,7 +526,7 @@ namespace ModBusClient
 				}
 				return true;
 			}
-			throw new EModBusException((byte)12);
+			throw new EModBusException(12);
 		}
 		#endregion
 	}

@@ -153,7 +153,7 @@ namespace ModBusClient.Tests
             Assert.Equal(Color.Black, new SettingValue().ForeColor);
 
             Assert.Equal("258 772", Utility.ByteToUshort(new byte[] { 0, 1, 1, 2, 3, 4 }, 1, 2));
-            Assert.Equal("ПЛК не готов", new EModBusException((byte)4).Message);
+            Assert.Equal("ПЛК не готов", new EModBusException(4).Message);
         }
     }
 }
